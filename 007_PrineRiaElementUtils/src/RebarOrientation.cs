@@ -1,0 +1,18 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Structure;
+using St = PrineRia.LanguagesResources.Resources.Strings;
+
+namespace PrineRia.ElementUtils
+{
+    //--------------------------------------------------------------------------------
+    /// <exclude />
+    public enum RebarOrientation
+    {
+        /// <exclude />
+        Horizontal = 0,
+        /// <exclude />
+        Vertical,
+        /// <exclude />
+        None
+    }
+}

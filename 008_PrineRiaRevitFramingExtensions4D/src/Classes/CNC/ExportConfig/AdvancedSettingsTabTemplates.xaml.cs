@@ -1,0 +1,18 @@
+using Ac.WpfControls.Wizard;
+using PrineRia.ElementUtils;
+using PrineRia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig.TemplateSelectors;
+using PrineRia.Revit.FramingExtensions4D.Classes.OSD;
+using PrineRia.Utilities;
+using PrineRia.Wpf.Extensions;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace PrineRia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    /// <summary>
+    /// Interaction logic for AdvancedSettingsTabTemplates.xaml
+    /// </summary>
+    public partial class AdvancedSettingsTabTemplates : ResourceDictionary
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using PrineRia.Revit.FramingExtensions4D._3D.Structural.Bars;
+using PrineRia.Revit.Extentions.Extensions;
+using Autodesk.Revit.DB.Structure;
+using PrineRia.Revit.FramingExtensions4D._3D.Tools;
+using PrineRia.Revit.FramingExtensions4D._3D.Elements.Group;
+using PrineRia.Revit.FramingExtensions4D._3D.Primitives;
+using PrineRia.Revit.SmartAssemblies._4D.Instructions.Events;
+using PrineRia.Revit.FramingExtensions4D._4D.Instructions.Events;
+using PrineRia.ElementExtentions.Extensions;
+
+namespace PrineRia.Revit.SmartAssemblies.TMP.DimensionSystem.HostedElements.Rebars {
+    /// <summary>
+    /// Direction in which the bars run as seen in the view. FromViewer covers bars pointing toward
+    /// or away from the viewer.
+    /// </summary>
+    public enum DirectionOfRebars
+    {
+        Horizontal,
+        Vertical,
+        Diagonal,
+        FromViewer
+    }
+
+    /// <summary>
+    /// Orientation of the plane holding the bars relative to the view. FrontBack is a plane
+    /// parallel to the view.
+    /// </summary>
+    public enum RebarPlanePossitionFromViewPerspective
+    {
+        Horizontal,
+        Vertical,
+        FrontBack,
+        Diagonal
+    }
+}
