@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using System;
-using St = PrineRia.LanguagesResources.Resources.Strings;
 
 namespace PrineRia.ElementUtils
 {

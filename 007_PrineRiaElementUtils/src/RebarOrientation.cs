@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using St = PrineRia.LanguagesResources.Resources.Strings;
 
 namespace PrineRia.ElementUtils
 {

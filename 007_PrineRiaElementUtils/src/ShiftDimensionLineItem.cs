@@ -1,6 +1,4 @@
 using PrineRia.Geometry;
-using PrineRia.Revit.UnitUtilities;
-using PrineRia.UnitConversion;
 using Autodesk.Revit.DB;
 
 namespace PrineRia.ElementUtils

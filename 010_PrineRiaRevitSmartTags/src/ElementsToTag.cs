@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using PrineRia.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
+using PrineRia.ElementExtentions.StorageClasses;
 using PrineRia.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags;
 
 namespace PrineRia.Revit.SmartTags

@@ -11,10 +11,7 @@ using PrineRia.ElementUtils;
 using PrineRia.ElementExtentions;
 using PrineRia.Geometry;
 using PrineRia.Utilities;
-using PrineRia.CncUtils;
 using PrineRia.Licensing;
-using PrineRia.Truss.Assembly;
-using PrineRia.Revit.SortAndCope;
 
 namespace PrineRia.Revit.TrussRT
 {

@@ -1,4 +1,3 @@
-using PrineRia.CollectionExtensions;
 using PrineRia.Geometry;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;

@@ -2,7 +2,6 @@ using PrineRia.Geometry;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using St = PrineRia.LanguagesResources.Resources.Strings;
 
 namespace PrineRia.ElementUtils.WallUtils
 {

@@ -2,6 +2,7 @@ using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses;
 using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using PrineRia.Revit.FramingExtensions4D.Classes.Utils;
 using PrineRia.Wpf.Extensions.ObservableCollections;
+using PrineRia.Revit.FramingExtensions4D.Frame;
 using Autodesk.Revit.DB.Structure;
 using System;
 using System.Linq;

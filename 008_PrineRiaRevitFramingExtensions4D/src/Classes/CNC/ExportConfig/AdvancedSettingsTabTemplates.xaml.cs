@@ -1,7 +1,4 @@
-using Ac.WpfControls.Wizard;
 using PrineRia.ElementUtils;
-using PrineRia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig.TemplateSelectors;
-using PrineRia.Revit.FramingExtensions4D.Classes.OSD;
 using PrineRia.Utilities;
 using PrineRia.Wpf.Extensions;
 using System.Windows;

@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using static PrineRia.Geometry.Planes.PlanesBasic;
 
 namespace PrineRia.Revit.FramingExtensions4D.Classes.Framing.Update
 {

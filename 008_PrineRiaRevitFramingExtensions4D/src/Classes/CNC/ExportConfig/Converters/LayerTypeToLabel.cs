@@ -25,8 +25,8 @@ namespace PrineRia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig.Converters
                     {
                         // The second argument is the fallback text passed with the "labelInterior"
                         // key.
-                        case LayerType.INTERIOR: return Ac.Mui.Localization.GetString("labelInterior", "Interior"); 
-                        case LayerType.EXTERIOR: return Ac.Mui.Localization.GetString("labelExterior", "Exterior"); 
+                        case LayerType.Interior: return Ac.Mui.Localization.GetString("labelInterior", "Interior"); 
+                        case LayerType.Exterior: return Ac.Mui.Localization.GetString("labelExterior", "Exterior"); 
                         default: break;
                     }
                 }

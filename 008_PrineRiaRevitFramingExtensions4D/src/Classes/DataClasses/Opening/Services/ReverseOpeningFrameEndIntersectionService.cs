@@ -3,7 +3,6 @@ using PrineRia.ElementUtils;
 using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.Opening;
 using PrineRia.Revit.FramingExtensions4D.Classes.Framing.Update;
 using PrineRia.Revit.FramingExtensions4D.Classes.Selection;
-using PrineRia.Revit.FramingExtensions4D.Classes.Bounding;
 
 namespace PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.Opening.Services
 {

@@ -1,4 +1,5 @@
 using PrineRia.Wpf.Extensions.Base;
+using PrineRia.Wpf.Extensions.EventsHandlers.WeakAction;
 using PrineRia.CommonControls.UI.TreeConfiguration.Classes;
 using PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using PrineRia.Revit.FramingExtensions4D;
@@ -14,7 +15,7 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
     /// defaults when it leaves. Derived classes must set BaseImagePath and BaseImageName before
     /// calling SetDefaultImages.
     /// </summary>
-    public class MouseMoveChangeImageTabBase : TreeViewTabProviderBase
+    public class MouseMoveChangeImageTabBase : TreeViewTabProviderWithAddRemove
     {
         public string BaseImagePath = "";
         public string BaseImageName = "";
@@ -23,6 +24,14 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         private ICommand _mouseEnterCommand;
         private ICommand _mouseLeaveCommand;
 
+        public MouseMoveChangeImageTabBase()
+        {
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
 
         /// <summary>
         /// Example: the name TConnectionTree_Tab1 gives TConnectionTree_Tab1_2D.png as the inner

@@ -1,5 +1,6 @@
 using PrineRia.CommonControls.UI.TreeConfiguration.Classes;
 using PrineRia.Revit.FramingExtensions4D.Classes.Utils;
+using PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using PrineRia.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

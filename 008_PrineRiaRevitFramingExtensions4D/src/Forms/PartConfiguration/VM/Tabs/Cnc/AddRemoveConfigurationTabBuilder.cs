@@ -1,5 +1,4 @@
 using PrineRia.CommonControls.UI.TreeConfiguration.Classes;
-using PrineRia.Wpf.Extensions.Commands;
 using PrineRia.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

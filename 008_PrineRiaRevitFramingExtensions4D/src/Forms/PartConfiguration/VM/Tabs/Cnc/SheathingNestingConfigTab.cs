@@ -3,7 +3,6 @@ using PrineRia.CommonControls.UI.TreeConfiguration.Classes.Abstract;
 using PrineRia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using PrineRia.Revit.FramingExtensions4D.Classes.Utils;
 using PrineRia.Wpf.Extensions;
-using PrineRia.Wpf.Extensions.EventRaisers;
 
 namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

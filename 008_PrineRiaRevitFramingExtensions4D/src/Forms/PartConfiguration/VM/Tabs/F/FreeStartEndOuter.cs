@@ -1,6 +1,4 @@
 using PrineRia.CommonControls.UI.TreeConfiguration.Classes.Abstract;
-using PrineRia.Revit.FramingExtensions4D.Classes.AssemblyExtentions.FreeStartEnd;
-using PrineRia.Revit.FramingExtensions4D.Classes.Types.CommonParameters;
 using PrineRia.Wpf.Extensions;
 using Ac.Mui;
 

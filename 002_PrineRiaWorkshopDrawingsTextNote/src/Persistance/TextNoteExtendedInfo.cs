@@ -1,0 +1,6 @@
+namespace PrineRia.WorkshopDrawings.TextNote.Persistance
+{
+    public class TextNoteExtendedInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrineRia.Wpf.Styles
+{
+    internal class LightTheme : IThemeResources
+    {
+    }
+}

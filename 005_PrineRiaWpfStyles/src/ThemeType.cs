@@ -1,0 +1,8 @@
+namespace PrineRia.Wpf.Styles
+{
+    internal enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrineRia.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrineRia.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrineRia.Revit.FramingExtensions4D.Classes.Cache
+{
+    public class MemoryCacheManager : ICacheManager
+    {
+    }
+}

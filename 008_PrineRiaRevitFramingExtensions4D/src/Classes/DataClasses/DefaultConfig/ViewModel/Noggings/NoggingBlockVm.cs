@@ -1,0 +1,21 @@
+using PrineRia.Revit.FramingExtensions4D.Classes.Mark;
+
+namespace PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings
+{
+    /// <summary>
+    /// One nogging block, numbered from 1.
+    /// </summary>
+    public class NoggingBlockVm : IRuleParameterExtendedProvider
+    {
+        public string TAG { get; set; }
+        public string GroupName { get; set; }
+        public StudType StudsType { get; set; }
+        public string DisplayName { get; set; }
+        public int Index { get; set; }
+
+        public string GetIndexString()
+        {
+            return " " + (Index + 1);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PrineRia.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public class VerticalLinesFetchSettings
+    {
+        public OpeningLinesFetchSettings OpeningSettings { get; set; } = new OpeningLinesFetchSettings();
+    }
+}

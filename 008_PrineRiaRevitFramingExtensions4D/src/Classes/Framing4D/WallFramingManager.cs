@@ -1,0 +1,6 @@
+namespace PrineRia.Revit.FramingExtensions4D.Classes.Framing4D
+{
+    public class WallFramingManager
+    {
+    }
+}

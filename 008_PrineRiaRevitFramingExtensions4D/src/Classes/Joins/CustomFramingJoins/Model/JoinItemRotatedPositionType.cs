@@ -1,0 +1,7 @@
+namespace PrineRia.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model
+{
+    public enum JoinItemRotatedPositionType
+    {
+        AutomaticDepthByJoining,
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrineRia.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority
+{
+    public enum DimensionableItemType
+    {
+    }
+}

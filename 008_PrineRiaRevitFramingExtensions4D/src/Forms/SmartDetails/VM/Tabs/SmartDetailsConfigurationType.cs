@@ -1,0 +1,8 @@
+namespace PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
+{
+    public enum SmartDetailsConfigurationType
+    {
+        Details,
+        MepHangers
+    }
+}

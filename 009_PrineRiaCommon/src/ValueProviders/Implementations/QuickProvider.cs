@@ -1,0 +1,22 @@
+using PrineRia.Common.ValueProviders.Interfaces;
+
+namespace PrineRia.Common.ValueProviders.Implementations
+{
+    /// <summary>
+    /// Provides the value it was given.
+    /// </summary>
+    public class QuickProvider<T> : IValueProvider<T>
+    {
+        private readonly T _value;
+
+        public QuickProvider(T value)
+        {
+            _value = value;
+        }
+
+        public T GetValue()
+        {
+            return _value;
+        }
+    }
+}

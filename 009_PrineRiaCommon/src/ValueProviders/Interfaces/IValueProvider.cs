@@ -1,0 +1,7 @@
+namespace PrineRia.Common.ValueProviders.Interfaces
+{
+    public interface IValueProvider<T>
+    {
+        T GetValue();
+    }
+}

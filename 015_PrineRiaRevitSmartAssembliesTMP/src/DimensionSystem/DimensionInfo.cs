@@ -1,0 +1,6 @@
+namespace PrineRia.Revit.SmartAssemblies.TMP.DimensionSystem
+{
+    public class DimensionInfo
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrineRia.CommonControls.UI.TreeConfiguration.Classes.Interfaces
+{
+    public interface ITreeViewTabProvider
+    {
+        string TAG { get; }
+        string DisplayName { get; }
+    }
+}

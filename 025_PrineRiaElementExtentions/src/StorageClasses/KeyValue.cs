@@ -1,0 +1,6 @@
+namespace PrineRia.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

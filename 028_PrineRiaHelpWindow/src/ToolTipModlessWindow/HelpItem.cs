@@ -1,0 +1,6 @@
+namespace PrineRia.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}

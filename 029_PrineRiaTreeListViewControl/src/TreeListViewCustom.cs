@@ -1,0 +1,9 @@
+namespace PrineRia.TreeListViewControl
+{
+    public class TreeListViewCustom
+    {
+        public class TextChangedBehavior
+        {
+        }
+    }
+}

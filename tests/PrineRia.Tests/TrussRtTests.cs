@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using Ac.Mui;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using PrineRia.Revit.TrussRT;
+using PrineRia.Revit.TrussRT.Commands;
+using Xunit;
+
+namespace PrineRia.Tests
+{
+    public class TrussRtTests
+    {
+        static FamilyInstance Instance(Document doc, string familyName)
+        {
+            var fi = doc.AddElement(new FamilyInstance { Symbol = new FamilySymbol { Family = new Family { Name = familyName } } });
+            fi.AddParameter(new Parameter("Auto", StorageType.Integer, 0));
+            fi.AddParameter(new Parameter("TrussMode", StorageType.String, "none"));
+            return fi;
+        }
+
+        static UIApplication Select(Document doc, params Element[] selected)
+        {
+            var uiDoc = new UIDocument(doc);
+            uiDoc.Selection.SetElementIds(new List<ElementId>(System.Array.ConvertAll(selected, e => e.Id)));
+            return new UIApplication(uiDoc);
+        }
+
+        [Fact]
+        public void Modify3DGrid_ChangesTheSelectedGridOnly()
+        {
+            var doc = new Document();
+            var other = Instance(doc, "Truss");
+            var grid = Instance(doc, Core.FAMILY_GRID_LEFTPART + " 12m");
+
+            Assert.Equal(Result.Succeeded, new cModify3DGrid { CheckForLicence = false }.Start(Select(doc, other, grid)));
+            Assert.Equal(1, grid.LookupParameter("Auto").AsInteger());
+            Assert.Equal("3D", grid.LookupParameter("TrussMode").AsString());
+            Assert.Equal("none", other.LookupParameter("TrussMode").AsString());
+            Assert.Equal(TransactionStatus.Committed, Assert.Single(doc.Transactions).Status);
+        }
+
+        [Fact]
+        public void Modify3DGrid_NoGridSelected_ReportsStatus_NothingChanged()
+        {
+            var doc = new Document();
+            var other = Instance(doc, "Truss");
+
+            Assert.NotEqual(Result.Succeeded, new cModify3DGrid { CheckForLicence = false }.Start(Select(doc, other)));
+            Assert.Equal("No 3D grid selected.", MuiProgress.StatusText);
+            Assert.Equal("none", other.LookupParameter("TrussMode").AsString());
+            Assert.Empty(doc.Transactions);
+        }
+    }
+}
