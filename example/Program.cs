@@ -27,6 +27,9 @@ namespace PrineRia.Example
             var doc = OpenModel(args[0]);
             var uiDoc = new UIDocument(doc);
             uiDoc.Selection.SetElementIds(doc.Elements.Where(e => args.Skip(2).Contains(e.Name)).Select(e => e.Id).ToList());
+            // A command that asks the user to pick gets the named elements as the user's clicks, in order.
+            foreach (var name in args.Skip(2))
+                uiDoc.Selection.QueuedPicks.Enqueue(doc.Elements.Where(e => e.Name == name).Select(e => new Reference(e)).FirstOrDefault());
             var command = CreateCommand(args[1]);
             var before = Snapshot(doc);
 

@@ -106,7 +106,12 @@ namespace Autodesk.Revit.DB
         public IEnumerable<Parameter> Parameters => _parameters;
         public Parameter AddParameter(Parameter p) { p.Element = this; _parameters.Add(p); return p; }
         public Parameter LookupParameter(string name) => _parameters.FirstOrDefault(p => p.Definition.Name == name);
-        public Parameter get_Parameter(BuiltInParameter p) => LookupParameter(p.ToString());
+        public Parameter get_Parameter(BuiltInParameter p) => LookupParameter(BuiltInNames.TryGetValue(p, out var n) ? n : p.ToString());
+        private static readonly Dictionary<BuiltInParameter, string> BuiltInNames = new Dictionary<BuiltInParameter, string>
+        {
+            { BuiltInParameter.ALL_MODEL_MARK, "Mark" }, { BuiltInParameter.ALL_MODEL_INSTANCE_COMMENTS, "Comments" },
+            { BuiltInParameter.ALL_MODEL_TYPE_MARK, "Type Mark" }, { BuiltInParameter.CURVE_ELEM_LENGTH, "Length" },
+        };
         public IList<Parameter> GetParameters(string name) => _parameters.Where(p => p.Definition.Name == name).ToList();
         public ElementId GetTypeId() => TypeId;
     }

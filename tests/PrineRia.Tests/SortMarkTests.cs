@@ -20,7 +20,7 @@ namespace PrineRia.Tests
             elements = points.Select(p =>
             {
                 var e = doc.AddElement(new FamilyInstance { Location = new LocationPoint(p) });
-                e.AddParameter(new Parameter("ALL_MODEL_MARK", StorageType.String, "old"));
+                e.AddParameter(new Parameter("Mark", StorageType.String, "old"));
                 return (Element)e;
             }).ToList();
             var uiDoc = new UIDocument(doc);

@@ -1,12 +1,4 @@
-using PrineRia.Revit.FramingExtensions4D._3D.Structural.Bars;
-using PrineRia.Revit.Extentions.Extensions;
 using Autodesk.Revit.DB.Structure;
-using PrineRia.Revit.FramingExtensions4D._3D.Tools;
-using PrineRia.Revit.FramingExtensions4D._3D.Elements.Group;
-using PrineRia.Revit.FramingExtensions4D._3D.Primitives;
-using PrineRia.Revit.SmartAssemblies._4D.Instructions.Events;
-using PrineRia.Revit.FramingExtensions4D._4D.Instructions.Events;
-using PrineRia.ElementExtentions.Extensions;
 
 namespace PrineRia.Revit.SmartAssemblies.TMP.DimensionSystem.HostedElements.Rebars {
     /// <summary>
