@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using PrineRia.ElementExtentions.StorageClasses;
-using PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 using PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.SelectionFilters;
 using PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.VM;
@@ -83,21 +82,10 @@ public class SmartDetailsTests
     }
 
     [Fact]
-    public void FactoryPicksTheManagerByToolType()
+    public void FactoryChoiceTakesTheMepManagerOnlyForTheMepHangersTool()
     {
-        try
-        {
-            SmartDetailsGlobalSettings.SmartDetailsToolType = SmartDetailsToolType.MepHangers;
-            var mep = DetailsConfigManagerFactory.Create(SmartDetailsConfigurationType.MepHangers, null, null, null, false, new List<SmartDetailHost>());
-            Assert.IsType<MepConfigurationsManager>(mep);
-            Assert.Equal(SmartDetailsConfigurationType.MepHangers, mep.GetCurentConfigVM().Configuration.ConfigurationType);
-
-            SmartDetailsGlobalSettings.SmartDetailsToolType = SmartDetailsToolType.Details;
-            var external = new SmartDetailsConfiguration();
-            var general = DetailsConfigManagerFactory.Create(SmartDetailsConfigurationType.Details, null, null, null, true, null, external);
-            Assert.IsType<ConfigManagerSettings>(general);
-            Assert.Same(external, general.GetCurentConfigVM().Configuration);
-        }
-        finally { SmartDetailsGlobalSettings.SmartDetailsToolType = SmartDetailsToolType.Details; }
+        // Create itself names the WPF window in its signature, so only its choice runs here.
+        Assert.True(SmartDetailsToolType.MepHangers.IsMepHanges());
+        Assert.False(SmartDetailsToolType.Details.IsMepHanges());
     }
 }

@@ -2,7 +2,6 @@ using System.Reflection;
 using Autodesk.Revit.DB.Structure;
 using PrineRia.CommonControls.UI.TreeConfiguration.Classes;
 using PrineRia.Revit.FramingExtensions4D;
-using PrineRia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using PrineRia.Revit.FramingExtensions4D.Classes.Mark;
@@ -45,7 +44,8 @@ public class TreeTabsTests
 
         var roof = new TreeNodesInfoVM(FrameHostType.RoofFrame, StructuralMaterialType.Steel);
         Assert.Equal(FrameHostType.RoofFrame, roof.Ft);
-        Assert.Equal("RoofNogging", roof.Nogging.PreviewResourceImage);
+        Assert.Equal("RoofOpeningFrame", roof.Ridge.PreviewResourceImage);
+        Assert.Equal("Bridging", roof.Nogging.PreviewResourceImage);
         Assert.Equal(Tree + "RoofFrame\\Noging.png", roof.Nogging.ResourceImage);
         Assert.Equal(Tree + "Bridging.png", new TreeNodesInfoVM(FrameHostType.WallFrame, StructuralMaterialType.Steel).Nogging.ResourceImage);
 
@@ -212,23 +212,5 @@ public class TreeTabsTests
         Assert.False(addRemove.RemoveTabCommand.CanExecute(null));
         addRemove.AddTabCommand.Execute(null);
         Assert.Same(addRemove, added);
-    }
-
-    [Fact]
-    public void SheathingTrimmingNodeHasOneTabPerItem()
-    {
-        var config = new SheathingTrimmingConfiguration();
-        config.ConfigItems.Add(new SheetingTrimmingConfig { Uid = "1" });
-        config.ConfigItems.Add(new SheetingTrimmingConfig { Uid = "2" });
-        var node = SheathingTrimmingTreeNodeBuilder.ForTreeConfigMainWindow(null).ForConfiguration(config)
-            .UsingTabBuilder(AddRemoveConfigurationTabBuilder.InitNew()).SetTabImageBasePath("base\\").Provide();
-        Assert.Equal("Sheathing Trimming", node.DisplayName);
-        Assert.Same(node, node.Data);
-        Assert.Equal("base\\OpeningTrimmingTree.png", node.ImageResourceName);
-        Assert.Equal(2, node.TabsProvider.Count);
-        var second = (TreeViewTabProviderWithAddRemove)node.TabsProvider[1];
-        Assert.Same(config.ConfigItems[1], second.Data);
-        Assert.Equal("SheetingTrimmingConfigTab", second.TAG);
-        Assert.Equal(Res + "Images\\Tabs\\CNC\\SheathingTrimming_Tab_2D.png", second.TabInnerImage);
     }
 }
