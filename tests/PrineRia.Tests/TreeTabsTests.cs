@@ -9,6 +9,7 @@ using PrineRia.Revit.FramingExtensions4D.Forms;
 using PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
+using PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using PrineRia.Revit.FramingExtensions4D.Frame;
 using PrineRia.Wpf.Extensions.EventsHandlers.WeakAction;
 using PrineRia.Wpf.Extensions.ObservableCollections;
@@ -212,5 +213,18 @@ public class TreeTabsTests
         Assert.False(addRemove.RemoveTabCommand.CanExecute(null));
         addRemove.AddTabCommand.Execute(null);
         Assert.Same(addRemove, added);
+    }
+
+    [Fact]
+    public void SmartDetailsTabsTakeTheAddRemoveDelegates()
+    {
+        TreeViewTabProviderWithAddRemove removed = null;
+        var tab = new PointSideFacesTab(new WeakAction<TreeViewTabProviderWithAddRemove>(t => { }, true),
+            new WeakAction<TreeViewTabProviderWithAddRemove>(t => removed = t, true), new WeakFunc<bool>(() => false, true), null);
+        Assert.Equal("PointSideFacesTab", tab.TAG);
+        Assert.EndsWith("SmartDetails\\Resources\\Images\\Tabs\\PointSideFacesTree_Tab1_2D_X.png", tab.TabInnerImage);
+        Assert.False(tab.AddTabCommand.CanExecute(null));
+        tab.RemoveTabCommand.Execute(null);
+        Assert.Same(tab, removed);
     }
 }

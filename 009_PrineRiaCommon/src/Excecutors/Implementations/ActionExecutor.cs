@@ -1,15 +1,9 @@
-using System;
-
 namespace PrineRia.Common.Excecutors.Implementations
 {
     /// <summary>
-    /// Runs actions for a window (the plain form runs them at once).
+    /// Runs a window's actions in the host's context; handed to the smart details manager.
     /// </summary>
     public class ActionExecutor
     {
-        public void Execute(Action action)
-        {
-            action();
-        }
     }
 }

@@ -3,6 +3,5 @@ namespace PrineRia.CommonControls.UI.TreeConfiguration.Classes.Interfaces
     public interface ITreeViewTabProvider
     {
         string TAG { get; }
-        string DisplayName { get; }
     }
 }
