@@ -35,8 +35,16 @@ namespace PrineRia.Example
 
             string message = "";
             var result = Result.Failed;
-            foreach (var shown in Dialogs.Answer(() => result = command.Execute(new ExternalCommandData(new UIApplication(uiDoc)), ref message, new ElementSet())))
-                Console.WriteLine("Dialog: " + shown);
+            try
+            {
+                foreach (var shown in Dialogs.Answer(() => result = command.Execute(new ExternalCommandData(new UIApplication(uiDoc)), ref message, new ElementSet())))
+                    Console.WriteLine("Dialog: " + shown);
+            }
+            catch (Exception ex)
+            {
+                // The host reports a command's unhandled exception and goes on.
+                message = ex.GetBaseException().Message;
+            }
 
             Console.WriteLine("Result: " + result + (string.IsNullOrEmpty(message) ? "" : " (" + message + ")"));
             foreach (var change in Snapshot(doc).Where(kv => !before.TryGetValue(kv.Key, out var old) || old != kv.Value))
