@@ -191,6 +191,15 @@ namespace PrineRia.Tests
             Assert.True(beforeRight.IsTConnectionEnd && !beforeRight.IsEndRight);
             Assert.True(beforeSloped.IsEndRight && !beforeSloped.IsTConnectionEnd);
 
+            var slopeSetter = LeftRightSetterFactory.Create(true, true, new XYZ(1, 0, 1), false, true, false);
+            var alongSlope = Seg(1, 1);
+            var afterAlongSlope = Seg(1, 0);
+            var beforeAlongSlope = Seg(1, 0);
+            slopeSetter.CurrentIsPerpendicularSetNext(alongSlope, afterAlongSlope);
+            slopeSetter.NextIsPerpendicularSetCurrent(beforeAlongSlope, alongSlope);
+            Assert.True(afterAlongSlope.IsEndLeft && !afterAlongSlope.IsTConnectionStart);
+            Assert.True(beforeAlongSlope.IsTConnectionEnd && !beforeAlongSlope.IsEndRight);
+
             Assert.IsType<EmptyLeftRightSetter>(LeftRightSetterFactory.Create(true, false, XYZ.BasisZ, true, false, true));
         }
 

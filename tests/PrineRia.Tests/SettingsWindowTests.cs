@@ -33,6 +33,9 @@ namespace PrineRia.Tests
             Assert.Equal(new[] { source.GUID, copy.GUID }, read.Select(x => x.GUID));
             Assert.Equal(new[] { "Default", "Copy" }, read.Select(x => x.ConfigurationName));
             Assert.False(read[1].HideUnusedTabs);
+
+            new GenericRepository<SheathingConfigurationVM>(file).Save();
+            Assert.Equal(new[] { source.GUID, copy.GUID }, new GenericRepository<SheathingConfigurationVM>(file).GetConfigBaseInfo(false).Select(x => x.GUID));
             File.Delete(file);
         }
 

@@ -52,7 +52,6 @@ public class SmartDetailsTests
     {
         var doc = new Document();
         var wall = doc.AddElement(new Element());
-        wall.AddParameter(new Parameter(IHInfo.ParameterName, StorageType.String));
         var info = new IHInfo();
         info.HostInfo.UId = wall.UniqueId;
         var host = new SmartDetailHost(new ElementOrLinkedElement(wall), info, doc);
@@ -62,6 +61,7 @@ public class SmartDetailsTests
         host.Refresh();
         Assert.Equal(wall.UniqueId, host.HostInfo.HostInfo.UId);
         Assert.True(host.IsHostInfoIdEqualToHostElementId());
+        Assert.Null(IHInfo.GetPersisted(new ElementOrLinkedElement(doc.AddElement(new Element()))));
 
         host.HostInfo.HostInfo.UId = "other";
         Assert.False(host.IsHostInfoIdEqualToHostElementId());

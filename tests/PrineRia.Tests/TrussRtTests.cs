@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Ac.Mui;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using PrineRia.Example;
 using PrineRia.Revit.TrussRT;
 using PrineRia.Revit.TrussRT.Commands;
 using Xunit;
@@ -18,21 +19,30 @@ namespace PrineRia.Tests
             return fi;
         }
 
-        static UIApplication Select(Document doc, params Element[] selected)
+        // Starts the command's core behind the licence check, as Core.Start does once it passes.
+        static Result Modify3DGrid(Document doc, params Element[] selected)
         {
             var uiDoc = new UIDocument(doc);
             uiDoc.Selection.SetElementIds(new List<ElementId>(System.Array.ConvertAll(selected, e => e.Id)));
-            return new UIApplication(uiDoc);
+            Core.uiApp = new UIApplication(uiDoc);
+            var core = new Core { Action = "cModify3DGrid" };
+            core.StartProtected();
+            return core.Result;
         }
 
         [Fact]
-        public void Modify3DGrid_ChangesTheSelectedGridOnly()
+        public void Modify3DGrid_RefusedLicenceChangesNothing_BehindItChangesTheSelectedGridOnly()
         {
             var doc = new Document();
             var other = Instance(doc, "Truss");
             var grid = Instance(doc, Core.FAMILY_GRID_LEFTPART + " 12m");
 
-            Assert.Equal(Result.Succeeded, new cModify3DGrid { CheckForLicence = false }.Start(Select(doc, other, grid)));
+            var uiDoc = new UIDocument(doc);
+            uiDoc.Selection.SetElementIds(new List<ElementId> { grid.Id });
+            Dialogs.Answer(() => Assert.NotEqual(Result.Succeeded, new cModify3DGrid().Start(new UIApplication(uiDoc))));
+            Assert.Empty(doc.Transactions);
+
+            Assert.Equal(Result.Succeeded, Modify3DGrid(doc, other, grid));
             Assert.Equal(1, grid.LookupParameter("Auto").AsInteger());
             Assert.Equal("3D", grid.LookupParameter("TrussMode").AsString());
             Assert.Equal("none", other.LookupParameter("TrussMode").AsString());
@@ -45,7 +55,7 @@ namespace PrineRia.Tests
             var doc = new Document();
             var other = Instance(doc, "Truss");
 
-            Assert.NotEqual(Result.Succeeded, new cModify3DGrid { CheckForLicence = false }.Start(Select(doc, other)));
+            Assert.NotEqual(Result.Succeeded, Modify3DGrid(doc, other));
             Assert.Equal("No 3D grid selected.", MuiProgress.StatusText);
             Assert.Equal("none", other.LookupParameter("TrussMode").AsString());
             Assert.Empty(doc.Transactions);

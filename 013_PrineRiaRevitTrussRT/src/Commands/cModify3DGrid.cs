@@ -9,8 +9,6 @@ namespace PrineRia.Revit.TrussRT.Commands
     [Transaction(TransactionMode.Manual)]
     public class cModify3DGrid : IExternalCommand, ISmartRevitAppWithResult
     {
-        public bool CheckForLicence { get; set; } = true;
-
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
             return Start(commandData.Application);
@@ -21,10 +19,7 @@ namespace PrineRia.Revit.TrussRT.Commands
             var core = new Core();
             Core.uiApp = UiApp;
             core.Action = "cModify3DGrid";
-            if (CheckForLicence)
-                core.Start();
-            else
-                core.StartProtected();
+            core.Start();
             return core.Result;
         }
     }

@@ -56,9 +56,10 @@ namespace PrineRia.Repository.Repositories.Implementations
 
         public void Save()
         {
+            List<T> configs = GetConfigBaseInfo(false);
             Directory.CreateDirectory(Path.GetDirectoryName(_filePath));
             using (var stream = File.Create(_filePath))
-                Serializer.Serialize(stream, GetConfigBaseInfo(false));
+                Serializer.Serialize(stream, configs);
         }
     }
 }

@@ -22,7 +22,9 @@ namespace PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.Profile
         public double GetRealPitch(bool rotateBySlope, XYZ bottomToTopDirection)
         {
             var up = rotateBySlope ? bottomToTopDirection : XYZ.BasisZ;
-            return Math.Asin(Math.Min(1, Math.Abs((End - Start).Normalize().DotProduct(up.Normalize()))));
+            var direction = (End - Start).Normalize();
+            up = up.Normalize();
+            return Math.Atan2(Math.Abs(direction.DotProduct(up)), direction.CrossProduct(up).GetLength());
         }
     }
 }
