@@ -1,30 +1,25 @@
 // Stand-in for the host program's API (Revit): a plain in-memory document, its elements and parameters.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public partial class ElementId : IEquatable<ElementId>, IComparable<ElementId>
+    public partial class ElementId : IEquatable<ElementId>
     {
         public static ElementId InvalidElementId => new ElementId(-1);
         public int IntegerValue { get; }
-        public long Value => IntegerValue;
         public ElementId(int id) { IntegerValue = id; }
-        public ElementId(long id) { IntegerValue = (int)id; }
         public ElementId(BuiltInCategory c) { IntegerValue = (int)c; }
-        public ElementId(BuiltInParameter p) { IntegerValue = (int)p; }
         public bool Equals(ElementId o) => !(o is null) && o.IntegerValue == IntegerValue;
         public override bool Equals(object o) => Equals(o as ElementId);
         public override int GetHashCode() => IntegerValue;
-        public int CompareTo(ElementId o) => IntegerValue.CompareTo(o.IntegerValue);
         public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);
         public override string ToString() => IntegerValue.ToString();
     }
 
-    public enum StorageType { None, Integer, Double, String, ElementId }
+    public enum StorageType { Integer, Double, String }
 
     public partial class Definition { public string Name { get; internal set; } }
 
@@ -33,24 +28,18 @@ namespace Autodesk.Revit.DB
         private object _value;
         public Element Element { get; internal set; }
         public Definition Definition { get; }
-        public StorageType StorageType { get; }
         public bool IsReadOnly { get; set; }
-        public bool HasValue => _value != null;
         public Parameter(string name, StorageType type, object value = null)
         {
             Definition = new Definition { Name = name };
-            StorageType = type;
             _value = value;
         }
         public string AsString() => _value as string;
         public string AsValueString() => _value?.ToString();
         public double AsDouble() => _value is double d ? d : _value is int i ? i : 0;
         public int AsInteger() => _value is int i ? i : 0;
-        public ElementId AsElementId() => _value as ElementId ?? ElementId.InvalidElementId;
         public bool Set(string v) => SetValue(v);
-        public bool Set(double v) => SetValue(v);
         public bool Set(int v) => SetValue(v);
-        public bool Set(ElementId v) => SetValue(v);
         private bool SetValue(object v)
         {
             if (IsReadOnly) return false;
@@ -63,20 +52,10 @@ namespace Autodesk.Revit.DB
     public partial class Category
     {
         public ElementId Id { get; }
-        public string Name { get; }
-        public BuiltInCategory BuiltInCategory => (BuiltInCategory)Id.IntegerValue;
-        public Category(BuiltInCategory c, string name = null) { Id = new ElementId(c); Name = name ?? c.ToString().Replace("OST_", ""); }
-        public static Category GetCategory(Document doc, BuiltInCategory c) => new Category(c);
+        public Category(BuiltInCategory c) { Id = new ElementId(c); }
     }
 
-    public partial class CategorySet : IEnumerable<Category>
-    {
-        private readonly List<Category> _items = new List<Category>();
-        public bool Insert(Category c) { _items.Add(c); return true; }
-        public int Size => _items.Count;
-        public IEnumerator<Category> GetEnumerator() => _items.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    public partial class CategorySet { }
 
     public abstract partial class Location { }
     public partial class LocationCurve : Location
@@ -88,7 +67,6 @@ namespace Autodesk.Revit.DB
     {
         public LocationPoint(XYZ p) { Point = p; }
         public XYZ Point { get; set; }
-        public double Rotation { get; set; }
     }
 
     public partial class Element
@@ -100,7 +78,6 @@ namespace Autodesk.Revit.DB
         public virtual string Name { get; set; } = "";
         public Category Category { get; set; }
         public Location Location { get; set; }
-        public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
         public ElementId TypeId { get; set; } = ElementId.InvalidElementId;
         public bool IsValidObject => Document != null && Document.Contains(this);
         public IEnumerable<Parameter> Parameters => _parameters;
@@ -112,8 +89,6 @@ namespace Autodesk.Revit.DB
             { BuiltInParameter.ALL_MODEL_MARK, "Mark" }, { BuiltInParameter.ALL_MODEL_INSTANCE_COMMENTS, "Comments" },
             { BuiltInParameter.ALL_MODEL_TYPE_MARK, "Type Mark" }, { BuiltInParameter.CURVE_ELEM_LENGTH, "Length" },
         };
-        public IList<Parameter> GetParameters(string name) => _parameters.Where(p => p.Definition.Name == name).ToList();
-        public ElementId GetTypeId() => TypeId;
     }
 
     public partial class ElementType : Element
@@ -126,33 +101,14 @@ namespace Autodesk.Revit.DB
     public partial class FamilySymbol : ElementType
     {
         public Family Family { get; set; }
-        public bool IsActive { get; private set; } = true;
-        public void Activate() { IsActive = true; }
     }
 
     public partial class FamilyInstance : Element
     {
         public FamilySymbol Symbol { get; set; }
-        public Element Host { get; set; }
-        public XYZ FacingOrientation { get; set; } = XYZ.BasisY;
-        public XYZ HandOrientation { get; set; } = XYZ.BasisX;
-        public Transform GetTransform()
-        {
-            var t = Transform.Identity;
-            if (Location is LocationPoint lp) t.Origin = lp.Point;
-            return t;
-        }
     }
 
-    public partial class ElementSet : IEnumerable<Element>
-    {
-        private readonly List<Element> _items = new List<Element>();
-        public bool Insert(Element e) { _items.Add(e); return true; }
-        public int Size => _items.Count;
-        public bool IsEmpty => _items.Count == 0;
-        public IEnumerator<Element> GetEnumerator() => _items.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
+    public partial class ElementSet { }
 
     public partial class Document
     {
@@ -161,12 +117,8 @@ namespace Autodesk.Revit.DB
         private int _nextId = 1000;
         internal Transaction OpenTransaction;
         public string Title { get; set; } = "Project";
-        public string PathName { get; set; } = "";
-        public bool IsFamilyDocument { get; set; }
-        public bool IsModifiable => OpenTransaction != null;
         public List<Transaction> Transactions { get; } = new List<Transaction>();
         public List<TransactionGroup> TransactionGroups { get; } = new List<TransactionGroup>();
-        public Application Application { get; set; } = new Application();
         public View ActiveView { get; set; }
 
         /// <summary>Adds an element to the document (the stand-in's own way to build a model).</summary>
@@ -183,7 +135,7 @@ namespace Autodesk.Revit.DB
         internal bool Contains(Element e) => e.Id != null && _byId.TryGetValue(e.Id, out var x) && ReferenceEquals(x, e);
         internal void CheckModifiable()
         {
-            if (!IsModifiable) throw new Exceptions.InvalidOperationException("Attempt to modify the model outside of transaction.");
+            if (OpenTransaction == null) throw new Exceptions.InvalidOperationException("Attempt to modify the model outside of transaction.");
         }
         public Element GetElement(ElementId id) => id != null && _byId.TryGetValue(id, out var e) ? e : null;
         public Element GetElement(string uniqueId) => uniqueId != null && _byUid.TryGetValue(uniqueId, out var e) ? e : null;
@@ -197,41 +149,32 @@ namespace Autodesk.Revit.DB
             _byUid.Remove(e.UniqueId);
             return new List<ElementId> { id };
         }
-        public ICollection<ElementId> Delete(ICollection<ElementId> ids) => ids.ToList().SelectMany(Delete).ToList();
-        public void Regenerate() { }
     }
 
     public partial class Application
     {
         public const double ShortCurveTolerance = 0.00256026455729167;
-        public double VertexTolerance => 0.0005233832795;
-        public string VersionNumber { get; set; } = "2024";
-        public string Language { get; set; } = "English_USA";
     }
 
-    public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed, Pending, Error, Proceed }
+    public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed }
 
     public partial class Transaction : IDisposable
     {
         private readonly Document _doc;
-        public string Name { get; private set; }
         public TransactionGroup Group { get; private set; }
         public TransactionStatus Status { get; private set; } = TransactionStatus.Uninitialized;
-        public Transaction(Document doc) { _doc = doc; }
-        public Transaction(Document doc, string name) { _doc = doc; Name = name; }
-        public TransactionStatus Start(string name) { Name = name; return Start(); }
+        public Transaction(Document doc, string name) { _doc = doc; }
         public TransactionStatus Start()
         {
             if (_doc.OpenTransaction != null) throw new Exceptions.InvalidOperationException("A transaction is already open.");
             _doc.OpenTransaction = this;
-            Group = _doc.TransactionGroups.LastOrDefault(g => g.GetStatus() == TransactionStatus.Started);
+            Group = _doc.TransactionGroups.LastOrDefault(g => g.Status == TransactionStatus.Started);
             _doc.Transactions.Add(this);
             return Status = TransactionStatus.Started;
         }
         public TransactionStatus Commit() { _doc.OpenTransaction = null; return Status = TransactionStatus.Committed; }
         public TransactionStatus RollBack() { _doc.OpenTransaction = null; return Status = TransactionStatus.RolledBack; }
         public TransactionStatus GetStatus() => Status;
-        public bool HasStarted() => Status == TransactionStatus.Started;
         public void Dispose() { if (Status == TransactionStatus.Started) RollBack(); }
     }
 
@@ -240,28 +183,15 @@ namespace Autodesk.Revit.DB
         private readonly Document _doc;
         public string Name { get; private set; }
         public TransactionStatus Status { get; private set; } = TransactionStatus.Uninitialized;
-        public TransactionGroup(Document doc) { _doc = doc; }
         public TransactionGroup(Document doc, string name) { _doc = doc; Name = name; }
-        public TransactionStatus Start(string name) { Name = name; return Start(); }
         public TransactionStatus Start() { _doc.TransactionGroups.Add(this); return Status = TransactionStatus.Started; }
         public TransactionStatus Assimilate() => Status = TransactionStatus.Committed;
-        public TransactionStatus Commit() => Status = TransactionStatus.Committed;
         public TransactionStatus RollBack() => Status = TransactionStatus.RolledBack;
-        public TransactionStatus GetStatus() => Status;
-        public bool HasStarted() => Status == TransactionStatus.Started;
         public void Dispose() { if (Status == TransactionStatus.Started) RollBack(); }
     }
 }
 
 namespace Autodesk.Revit.DB
 {
-    public partial class View : Element
-    {
-        public ViewType ViewType { get; set; } = ViewType.FloorPlan;
-        public int Scale { get; set; } = 100;
-        public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
-        public XYZ UpDirection { get; set; } = XYZ.BasisY;
-        public XYZ RightDirection { get; set; } = XYZ.BasisX;
-        public bool IsTemplate { get; set; }
-    }
+    public partial class View : Element { }
 }

@@ -57,7 +57,6 @@ namespace Autodesk.Revit.Creation
             {
                 Category = new Category(BuiltInCategory.OST_Dimensions),
                 View = view,
-                OwnerViewId = view.Id,
                 DimensionType = dimensionType,
                 TypeId = dimensionType.Id,
                 Value = System.Math.Abs((last - first).DotProduct(line.Direction))

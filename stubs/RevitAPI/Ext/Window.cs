@@ -32,7 +32,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         private static readonly Dictionary<Guid, Schema> Schemas = new Dictionary<Guid, Schema>();
         internal Schema(Guid guid) { GUID = guid; }
         public Guid GUID { get; }
-        public string SchemaName { get; internal set; }
         public static Schema Lookup(Guid guid) => Schemas.TryGetValue(guid, out var s) ? s : null;
         internal static Schema Register(Schema s) => Schemas[s.GUID] = s;
     }
@@ -43,7 +42,7 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
     {
         private readonly Schema _schema;
         public SchemaBuilder(Guid guid) { _schema = new Schema(guid); }
-        public SchemaBuilder SetSchemaName(string name) { _schema.SchemaName = name; return this; }
+        public SchemaBuilder SetSchemaName(string name) => this;
         public FieldBuilder AddSimpleField(string fieldName, Type fieldType) => new FieldBuilder();
         public Schema Finish() => Schema.Register(_schema);
     }
