@@ -174,31 +174,28 @@ namespace PrineRia.Tests
         public void LeftRightSetter_RightAngleAndSlopedAngle()
         {
             ProfileSegment Seg(double x, double z) => new ProfileSegment { Start = XYZ.Zero, End = new XYZ(x, 0, z) };
-            var setter = LeftRightSetterFactory.Create(true, false, XYZ.BasisZ, false, true, false);
-            var right = Seg(0, 1);
-            var sloped = Seg(1, 1);
-            var afterRight = Seg(1, 0);
-            var afterSloped = Seg(1, 0);
-            setter.CurrentIsPerpendicularSetNext(right, afterRight);
-            setter.CurrentIsPerpendicularSetNext(sloped, afterSloped);
-            Assert.True(afterRight.IsEndLeft && !afterRight.IsTConnectionStart);
-            Assert.True(afterSloped.IsTConnectionStart && !afterSloped.IsEndLeft);
+            // Marks the horizontal segments after and before a perpendicular one.
+            (ProfileSegment after, ProfileSegment before) Mark(ILeftRightSetter setter, ProfileSegment perpendicular)
+            {
+                var after = Seg(1, 0);
+                var before = Seg(1, 0);
+                setter.CurrentIsPerpendicularSetNext(perpendicular, after);
+                setter.NextIsPerpendicularSetCurrent(before, perpendicular);
+                return (after, before);
+            }
+            var standard = LeftRightSetterFactory.Create(true, false, XYZ.BasisZ, false, true, false);
 
-            var beforeRight = Seg(1, 0);
-            var beforeSloped = Seg(1, 0);
-            setter.NextIsPerpendicularSetCurrent(beforeRight, right);
-            setter.NextIsPerpendicularSetCurrent(beforeSloped, sloped);
-            Assert.True(beforeRight.IsTConnectionEnd && !beforeRight.IsEndRight);
-            Assert.True(beforeSloped.IsEndRight && !beforeSloped.IsTConnectionEnd);
+            var right = Mark(standard, Seg(0, 1));
+            Assert.True(right.after.IsEndLeft && !right.after.IsTConnectionStart);
+            Assert.True(right.before.IsTConnectionEnd && !right.before.IsEndRight);
 
-            var slopeSetter = LeftRightSetterFactory.Create(true, true, new XYZ(1, 0, 1), false, true, false);
-            var alongSlope = Seg(1, 1);
-            var afterAlongSlope = Seg(1, 0);
-            var beforeAlongSlope = Seg(1, 0);
-            slopeSetter.CurrentIsPerpendicularSetNext(alongSlope, afterAlongSlope);
-            slopeSetter.NextIsPerpendicularSetCurrent(beforeAlongSlope, alongSlope);
-            Assert.True(afterAlongSlope.IsEndLeft && !afterAlongSlope.IsTConnectionStart);
-            Assert.True(beforeAlongSlope.IsTConnectionEnd && !beforeAlongSlope.IsEndRight);
+            var sloped = Mark(standard, Seg(1, 1));
+            Assert.True(sloped.after.IsTConnectionStart && !sloped.after.IsEndLeft);
+            Assert.True(sloped.before.IsEndRight && !sloped.before.IsTConnectionEnd);
+
+            var alongSlope = Mark(LeftRightSetterFactory.Create(true, true, new XYZ(1, 0, 1), false, true, false), Seg(1, 1));
+            Assert.True(alongSlope.after.IsEndLeft && !alongSlope.after.IsTConnectionStart);
+            Assert.True(alongSlope.before.IsTConnectionEnd && !alongSlope.before.IsEndRight);
 
             Assert.IsType<EmptyLeftRightSetter>(LeftRightSetterFactory.Create(true, false, XYZ.BasisZ, true, false, true));
         }

@@ -19,12 +19,17 @@ namespace PrineRia.Tests
             return fi;
         }
 
-        // Starts the command's core behind the licence check, as Core.Start does once it passes.
-        static Result Modify3DGrid(Document doc, params Element[] selected)
+        static UIApplication Select(Document doc, params Element[] selected)
         {
             var uiDoc = new UIDocument(doc);
             uiDoc.Selection.SetElementIds(new List<ElementId>(System.Array.ConvertAll(selected, e => e.Id)));
-            Core.uiApp = new UIApplication(uiDoc);
+            return new UIApplication(uiDoc);
+        }
+
+        // Starts the command's core behind the licence check, as Core.Start does once it passes.
+        static Result Modify3DGrid(Document doc, params Element[] selected)
+        {
+            Core.uiApp = Select(doc, selected);
             var core = new Core { Action = "cModify3DGrid" };
             core.StartProtected();
             return core.Result;
@@ -37,9 +42,7 @@ namespace PrineRia.Tests
             var other = Instance(doc, "Truss");
             var grid = Instance(doc, Core.FAMILY_GRID_LEFTPART + " 12m");
 
-            var uiDoc = new UIDocument(doc);
-            uiDoc.Selection.SetElementIds(new List<ElementId> { grid.Id });
-            Dialogs.Answer(() => Assert.NotEqual(Result.Succeeded, new cModify3DGrid().Start(new UIApplication(uiDoc))));
+            Dialogs.Answer(() => Assert.NotEqual(Result.Succeeded, new cModify3DGrid().Start(Select(doc, grid))));
             Assert.Empty(doc.Transactions);
 
             Assert.Equal(Result.Succeeded, Modify3DGrid(doc, other, grid));

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.ExtensibleStorage;
+using PrineRia.ElementExtentions.StorageClasses;
 
 namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
 {
@@ -15,7 +15,6 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
     public class FrameHostTypesMegaConfig
     {
         private static readonly Guid SchemaGuid = new Guid("5C1D8E3A-7B42-4F0E-9A6D-2E8B7C4F1A93");
-        private const string FieldName = "Xml";
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(FrameHostTypesMegaConfig));
         private Document _document;
 
@@ -28,9 +27,7 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
         /// </summary>
         public static FrameHostTypesMegaConfig GetAllLinkInfo(Document document)
         {
-            Schema schema = Schema.Lookup(SchemaGuid);
-            Entity entity = schema == null ? null : document.ProjectInformation.GetEntity(schema);
-            string xml = entity != null && entity.IsValid() ? entity.Get<string>(FieldName) : null;
+            string xml = XmlEntityStorage.Read(document.ProjectInformation, SchemaGuid);
             var config = string.IsNullOrEmpty(xml) ? new FrameHostTypesMegaConfig() : (FrameHostTypesMegaConfig)Serializer.Deserialize(new StringReader(xml));
             config._document = document;
             return config;
@@ -38,23 +35,12 @@ namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
 
         public void Persist()
         {
-            Schema schema = Schema.Lookup(SchemaGuid);
-            if (schema == null)
-            {
-                var builder = new SchemaBuilder(SchemaGuid);
-                builder.SetSchemaName("FrameHostTypesMegaConfig");
-                builder.AddSimpleField(FieldName, typeof(string));
-                schema = builder.Finish();
-            }
-
             var writer = new StringWriter();
             Serializer.Serialize(writer, this);
-            var entity = new Entity(schema);
-            entity.Set(FieldName, writer.ToString());
             using (var transaction = new Transaction(_document, "Frame host type links"))
             {
                 transaction.Start();
-                _document.ProjectInformation.SetEntity(entity);
+                XmlEntityStorage.Write(_document.ProjectInformation, SchemaGuid, "FrameHostTypesMegaConfig", writer.ToString());
                 transaction.Commit();
             }
         }
