@@ -1,5 +1,6 @@
 using PrineRia.Revit.FramingExtensions4D.Classes.WorkShop;
 using PrineRia.Revit.SmartAssemblies.TMP;
+using PrineRia.Revit.SmartAssemblies.TMP.DimensionSystem;
 using Xunit;
 
 namespace PrineRia.Tests
@@ -17,6 +18,12 @@ namespace PrineRia.Tests
         public void GetViewPosition_MapsEachKindToItsDirection(RevitAssemblyViewType kind, ViewTypeAbstarct expected)
         {
             Assert.Equal(expected, ViewTypeAbstarctUtilities.GetViewPosition(kind));
+        }
+
+        [Fact]
+        public void OpeningCutTypes_AreSeparateFlags()
+        {
+            Assert.False(OpeningCutType.Vertical.HasFlag(OpeningCutType.Front) || OpeningCutType.Vertical.HasFlag(OpeningCutType.Horizontal));
         }
     }
 }

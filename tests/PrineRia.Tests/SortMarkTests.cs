@@ -107,7 +107,8 @@ namespace PrineRia.Tests
             Assert.False(a.IsEqual(Part(null, all, false, 3)));
             Assert.False(a.IsEqual(Part(null, SMParameter.ParameterModificationOption.EnableOnlyDigits, false, 2)));
             Assert.False(a.IsEqual(null));
-            Assert.Throws<NullReferenceException>(() => new SMMarkPart().IsEqual(a));
+            Assert.False(new SMMarkPart().IsEqual(a));
+            Assert.True(new SMMarkPart().IsEqual(new SMMarkPart()));
         }
 
         [Fact]
@@ -119,6 +120,7 @@ namespace PrineRia.Tests
             Assert.True(Part(conv, all, false, 3).ConversionToIntNeeded());
             Assert.False(Part(conv, all, false, 0).ConversionToIntNeeded());
             Assert.False(Part(null, all, true, 3).ConversionToIntNeeded());
+            Assert.False(new SMMarkPart { Letters = true }.ConversionToIntNeeded());
             Assert.False(Part(conv, SMParameter.ParameterModificationOption.EnableOnlyDigits, true, 3).ConversionToIntNeeded());
         }
     }

@@ -39,6 +39,7 @@ public class TreeTabsTests
         Assert.Equal("Ridge Joist", floor.Ridge.DisplayName);
         Assert.Equal("FloorWallFrame", floor.CommonSettings.PreviewResourceImage);
         Assert.Equal("FloorOpeningFrame", floor.WallFraming.PreviewResourceImage);
+        Assert.Equal("FloorOpeningFrame", floor.WindowFraming.PreviewResourceImage);
         Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
         Assert.Equal(Tree + "FloorFrame\\Ridge.png", floor.Ridge.ResourceImage);
         Assert.Equal(Tree + "FloorFrame\\ContinuousNoging.png", floor.Nogging2.ResourceImage);
@@ -137,6 +138,7 @@ public class TreeTabsTests
         Assert.Equal("BattenOpeningFrame", batten.GetPreviewImage("DoorFraming", StudType.BottomCripleStud));
         var wall = new TreeNodesInfoVM(FrameHostType.WallFrame);
         Assert.Equal("WallFraming_Bottom_Plate__Not_Cut", wall.GetPreviewImage("Bottom_Plate__Not_Cut", StudType.BottomStud));
+        Assert.Equal("OpeningFrame", wall.GetPreviewImage("WindowFraming", StudType.BottomStud));
         Assert.Equal("FloorNogging", new TreeNodesInfoVM(FrameHostType.FloorFrame).GetPreviewImage("Nogging", StudType.NoggingStud));
     }
 

@@ -11,7 +11,7 @@ namespace PrineRia.Revit.SmartAssemblies.TMP.DimensionSystem
         INVALID = 0,
         Front = 1,
         Horizontal = 1 << 1,
-        Vertical = 3,
+        Vertical = 1 << 2,
     }
     
     [Flags]

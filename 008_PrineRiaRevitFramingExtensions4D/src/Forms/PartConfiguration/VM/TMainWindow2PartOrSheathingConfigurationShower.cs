@@ -264,6 +264,9 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
             var shower = InitializeConfigurationWindow<T>(uiApp, repository, true);
 
+            if (shower == null)
+                return null;
+
             // For openings, visibility comes from UpdateForOpeningModification instead of
             // VisibilitySettings.
             if (shower.ConfigManager.GetCurentConfigVM().EffectiveConfigurationVm is SheathingConfigurationVM sheatingconfig)

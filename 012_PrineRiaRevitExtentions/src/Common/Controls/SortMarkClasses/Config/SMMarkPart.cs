@@ -45,10 +45,9 @@ namespace PrineRia.Revit.Extentions.Common.Controls.SortMarkClasses.Config
         /// </summary>
         public bool IsEqual(SMMarkPart other)
         {
-            // Parameter is dereferenced without a null check, so calling this on a constant part
-            // (Parameter null) throws; other.Parameter is passed on as is.
+            // Two constant parts (Parameter null) match on their parameter.
             if (other != null &&
-                Parameter.IsEqual(other.Parameter) &&
+                (Parameter?.IsEqual(other.Parameter) ?? other.Parameter == null) &&
                 Spaces == other.Spaces &&
                 Prefix == other.Prefix &&
                 StartNr == other.StartNr &&
@@ -71,7 +70,7 @@ namespace PrineRia.Revit.Extentions.Common.Controls.SortMarkClasses.Config
         /// </summary>
         public bool ConversionToIntNeeded()
         {
-            return Parameter.ValueToIntConverter != null &&
+            return Parameter?.ValueToIntConverter != null &&
                 Parameter.ModifyOption == SMParameter.ParameterModificationOption.EnableLettersAndDigits &&
                 (Letters || Spaces > 0);
         }
