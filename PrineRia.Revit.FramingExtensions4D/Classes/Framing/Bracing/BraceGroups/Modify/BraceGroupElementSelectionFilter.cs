@@ -32,13 +32,13 @@ namespace PrineRia.Revit.FramingExtensions4D.Classes.Framing.Bracing.BraceGroups
                 // rejected instead of breaking the pick operation.
                 try
                 {
-                    TotalFrame studElement = ExtractFrameRelatedDataFromElement.GetFrameFromStud(elem, null);
+                    TotalFrame frame = ExtractFrameRelatedDataFromElement.GetFrameFromStud(elem, null);
                     // Rejects both a missing frame and a frame that has no wall frame info.
-                    if (studElement?.CommonWallFrameInfo != null)
+                    if (frame?.CommonWallFrameInfo != null)
                     {
                         // The stud must belong to a bracing group segment, matched by its
                         // UniqueId.
-                        if (studElement.FindBracingGroupSegmentByBeamUid(elem.UniqueId) != null)
+                        if (frame.FindBracingGroupSegmentByBeamUid(elem.UniqueId) != null)
                             return true;
                     }
                 }
