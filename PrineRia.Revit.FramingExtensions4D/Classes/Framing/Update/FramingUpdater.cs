@@ -5,6 +5,7 @@ using Autodesk.Revit.DB;
 using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses;
 using PrineRia.Revit.FramingExtensions4D.Classes.DataClasses.Opening;
 using PrineRia.Revit.FramingExtensions4D.Classes.Mark;
+using PrineRia.Utilities;
 
 namespace PrineRia.Revit.FramingExtensions4D.Classes.Framing.Update
 {
@@ -65,7 +66,7 @@ namespace PrineRia.Revit.FramingExtensions4D.Classes.Framing.Update
             for (int i = 0; i < 3; i++)
             {
                 var d = s.End[i] - s.Start[i];
-                if (Math.Abs(d) < 1e-9)
+                if (Math.Abs(d) < DoubleUtilities.Tolerance)
                 {
                     if (s.Start[i] < opening.Min[i] || s.Start[i] > opening.Max[i]) return false;
                     continue;
