@@ -11,8 +11,8 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers
 {
     /// <summary>
     /// Settings manager of the smart details window: the current set is the one read from the
-    /// element when given, else a new set of the configuration type, for the selected hosts. The
-    /// window binds to it (GetCurentConfigVM).
+    /// element when given, else a new set of the configuration type, for the selected hosts;
+    /// GetCurentConfigVM gives it.
     /// </summary>
     public class ConfigManagerSettings : IConfigManagerVM<DetailsConfigurationTreeWindowVM>
     {

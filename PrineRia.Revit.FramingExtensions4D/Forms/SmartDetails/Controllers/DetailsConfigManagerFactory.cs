@@ -27,7 +27,7 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers
             ActionExecutor actionExecutor = null)
         {
             // The choice depends only on the global tool type, never on configType or the selected
-            // elements; doc and actionExecutor are used only by the general manager.
+            // elements; doc and actionExecutor are passed only to the general manager.
             if (SmartDetailsGlobalSettings.SmartDetailsToolType.IsMepHanges())
             {
                 return new MepConfigurationsManager(configType, 
