@@ -84,14 +84,13 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
         /// </summary>
         private ITreeViewTabProvider CreateTab(SheetingTrimmingConfig configItem)
         {
-            var tab = _tabBuilder.SetAddTabAction(new WeakAction<TreeViewTabProviderWithAddRemove>(AddTab, true))
+            return _tabBuilder.SetAddTabAction(new WeakAction<TreeViewTabProviderWithAddRemove>(AddTab, true))
                 .SetRemoveTabAction(new WeakAction<TreeViewTabProviderWithAddRemove>(RemoveTab, true))
                 .SetTagName("SheetingTrimmingConfigTab")
                 .SetDisplayName(FramingLocalizationUtils.GetString("globalCaptionSheetingTrimming", "Sheathing Trimming"))
                 .SetTabInnerImage("pack://application:,,,/PrineRia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\SheathingTrimming_Tab_2D.png")
                 .SetDataContext(configItem)
                 .Build();
-            return tab;
         }
 
         /// <summary>
