@@ -62,7 +62,7 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         /// <summary>
         /// Adds the link button and panel, and keeps the host link info in step when a setting set
         /// is duplicated, renamed or deleted. For a type other than the two VM types, both flags
-        /// are false and every handler does nothing.
+        /// are false and the duplicate, rename and delete handlers change no link.
         /// </summary>
         private static void AddHostLinkControls<T>(Autodesk.Revit.DB.Document document, TMainWindow2Shower<PartOrSheathingConfigurationTreeWindowVM<T>> shower) where T : class, IXmlConfiguration, IXmlConfigurationWithPersistance<T>, new()
         {

@@ -6,7 +6,7 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
     /// <summary>
     /// Free-end connection tab. Its tag PartConnectionSettingsTab is shared with the corner and
     /// T-connection tabs, so the tag alone does not tell them apart. The default images are
-    /// EndConnectionTree_Tab3_2D.png and _3D.png in the folder above.
+    /// EndConnectionTree_Tab3_2D.png and _3D.png under Tabs\EndConnection\Free-End-Outer-Inner.
     /// </summary>
     public class FreeEndStartTabProvider : MouseMoveChangeImageTabBase
     {

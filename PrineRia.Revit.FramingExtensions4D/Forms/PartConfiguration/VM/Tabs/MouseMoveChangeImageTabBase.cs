@@ -57,7 +57,7 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 
         /// <summary>
         /// Only the leading resource folder is swapped, so subfolders and file names stay the same.
-        /// A path that does not start with the exact prefix is returned unchanged. A wood frame
+        /// A path that does not contain the exact prefix is returned unchanged. A wood frame
         /// without the steel tool also keeps the path as is.
         /// </summary>
         private string GetBaseImagePath()
