@@ -166,13 +166,13 @@ namespace PrineRia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 
                 // The set is matched by display name, not by id. The first set with that name
                 // wins, and no match leaves the selection unchanged.
-                var sheathConfig = configManager.cbConfigs.Items.OfType<T>().FirstOrDefault(x => x.ConfigurationName == args.SheathingPanelingConfigName);
-                if (sheathConfig == null)
+                var matchingConfig = configManager.cbConfigs.Items.OfType<T>().FirstOrDefault(x => x.ConfigurationName == args.SheathingPanelingConfigName);
+                if (matchingConfig == null)
                 {
                     return;
                 }
 
-                configManager.cbConfigs.SelectedItem = sheathConfig;
+                configManager.cbConfigs.SelectedItem = matchingConfig;
             };
         }
 
