@@ -25,8 +25,7 @@ namespace PrineRia.Revit.SortMark.Commands
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
 
-            var result = Start(commandData.Application);
-            return result;
+            return Start(commandData.Application);
         }
 
         public bool IsCommandAvailable(UIApplication applicationData, CategorySet selectedCategories)
