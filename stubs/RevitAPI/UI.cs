@@ -66,7 +66,7 @@ namespace Autodesk.Revit.UI
         bool IsCommandAvailable(UIApplication applicationData, CategorySet selectedCategories);
     }
 
-    /// <summary>The host's task dialog: records what it was asked to show.</summary>
+    /// <summary>The host's task dialog: prints what it was asked to show.</summary>
     public partial class TaskDialog
     {
         public static void Show(string title, string mainInstruction)
