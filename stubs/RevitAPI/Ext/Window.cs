@@ -1,4 +1,4 @@
-// Stand-in for the host program's API (Revit): project information and extensible storage that the settings window's links use.
+// Stand-in for the host program's API (Revit): project information and the extensible storage that the settings window's links and the smart-detail host info use.
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB.ExtensibleStorage;
