@@ -27,9 +27,8 @@ namespace PrineRia.Revit.TrussRT
             List<Element> selectedElements = SelectionUtils.GetSelectionElements(uiApp.ActiveUIDocument);
             foreach (Element e in selectedElements)
             {
-                if (e is FamilyInstance)
+                if (e is FamilyInstance fi)
                 {
-                    FamilyInstance fi = (FamilyInstance)e;
                     // Only the first selected instance whose family name passes CompareByLeft
                     // against FAMILY_GRID_LEFTPART is used; later matches are ignored.
                     if (fi.Symbol.Family.Name.CompareByLeft(FAMILY_GRID_LEFTPART))
